@@ -258,13 +258,13 @@ public class AbstractApplication  {
 
 
 	/// <summary>
-	/// Requests are equal only when their runtime types match exactly and their ApplicationID
-	/// values are equal. All other fields, including the linked objects, are ignored.
+	/// Requests are equal only when their classes match exactly, a proxy counting as the class it
+	/// loads, and their ApplicationID values are equal. All other fields, including the linked objects, are ignored.
 	/// </summary>
 	public override bool Equals(object obj) {
 		if (this == obj)
 			return true;
-		if ((obj == null) || (obj.GetType() != this.GetType()))
+		if ((obj == null) || (NHibernateUtil.GetClass(obj) != NHibernateUtil.GetClass(this)))
 			return false;
 
 		AbstractApplication localobj = (AbstractApplication)obj;

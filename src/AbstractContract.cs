@@ -138,14 +138,14 @@ public class AbstractContract  {
 
 
 	/// <summary>
-	/// Contracts are equal only when their runtime types match exactly and their ContractID values
-	/// match. Number, dates and cost are ignored, so two unsaved contracts both with ContractID 0
+	/// Contracts are equal only when their classes match exactly, a proxy counting as the class it
+	/// loads, and their ContractID values match. Number, dates and cost are ignored, so two unsaved contracts both with ContractID 0
 	/// are equal.
 	/// </summary>
 	public override bool Equals(object obj) {
 		if (this == obj)
 			return true;
-		if ((obj == null) || (obj.GetType() != this.GetType()))
+		if ((obj == null) || (NHibernateUtil.GetClass(obj) != NHibernateUtil.GetClass(this)))
 			return false;
 
 		AbstractContract localobj = (AbstractContract)obj;

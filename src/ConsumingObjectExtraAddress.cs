@@ -54,11 +54,11 @@ public class ConsumingObjectExtraAddress:AddressExtra {
 	/// </summary>
 	/// <param name="consumingobjectextraaddressid"></param>
 	/// <param name="addressextraparts"></param>
-	public ConsumingObjectExtraAddress(int consumingobjectextraaddressid, AddressExtra addressextraparts):base(3311) { 
+	public ConsumingObjectExtraAddress(int consumingobjectextraaddressid, AddressExtra addressextraparts):base(addressextraparts) { 
 		this._consumingobjectextraaddressid = consumingobjectextraaddressid;
 	}
 
-	public ConsumingObjectExtraAddress(BuildingAddress address, AddressExtra addressextraparts):base(3311) { } 
+	public ConsumingObjectExtraAddress(BuildingAddress address, AddressExtra addressextraparts):base(addressextraparts) { } 
 
 
 	public virtual int ConsumingObjectExtraAddressID {
@@ -75,13 +75,14 @@ public class ConsumingObjectExtraAddress:AddressExtra {
 
 
 	/// <summary>
-	/// Equality uses only the identifier and requires an exact runtime type match. The linked
+	/// Equality uses only the identifier and requires an exact class match, a proxy counting as
+	/// the class it loads. The linked
 	/// ConsumingObject and the inherited address parts are not compared.
 	/// </summary>
 	public override bool Equals(object obj) {
 		if (this == obj)
 			return true;
-		if ((obj == null) || (obj.GetType() != this.GetType()))
+		if ((obj == null) || (NHibernateUtil.GetClass(obj) != NHibernateUtil.GetClass(this)))
 			return false;
 
 		ConsumingObjectExtraAddress localobj = (ConsumingObjectExtraAddress)obj;

@@ -106,13 +106,13 @@ public class DictConstructionOrganizations : Lanrinix.InfoPower.Hibernate.Object
 
 
 	/// <summary>
-	/// Records are the same when their runtime types match exactly and their OrganizationID values
-	/// are equal. Name, licence data and the linked Organization play no part.
+	/// Records are the same when their classes match exactly, a proxy counting as the class it
+	/// loads, and their OrganizationID values are equal. Name, licence data and the linked Organization play no part.
 	/// </summary>
 	public override bool Equals(object obj) {
 		if (this == obj)
 			return true;
-		if ((obj == null) || (obj.GetType() != this.GetType()))
+		if ((obj == null) || (NHibernateUtil.GetClass(obj) != NHibernateUtil.GetClass(this)))
 			return false;
 
 		DictConstructionOrganizations localobj = (DictConstructionOrganizations)obj;

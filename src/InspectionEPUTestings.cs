@@ -102,7 +102,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects
 		public override bool Equals(object obj)
 		{
 			if (this == obj) return true;
-			if (obj == null || obj.GetType() != this.GetType()) return false;
+			if (obj == null || NHibernate.NHibernateUtil.GetClass(obj) != NHibernate.NHibernateUtil.GetClass(this)) return false;
 			InspectionEPUTestings castObj = (InspectionEPUTestings) obj;
 			// Identity is the composite id alone; act number and date do not take part. Throws if
 			// this object has no id.

@@ -240,7 +240,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 		public override bool Equals( object obj ) {
 			if( this == obj )
 				return true;
-			if( obj == null || obj.GetType() != this.GetType() )
+			if( obj == null || NHibernate.NHibernateUtil.GetClass( obj ) != NHibernate.NHibernateUtil.GetClass( this ) )
 				return false;
 			TCContract castObj = ( TCContract )obj;
 			return ( castObj != null ) && ( this._contractid == castObj.TCContractID );

@@ -60,7 +60,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects
 		public override Boolean Equals(Object obj)
 		{
 			if (this == obj) return true;
-			if (obj == null || obj.GetType() != this.GetType()) return false;
+			if (obj == null || NHibernate.NHibernateUtil.GetClass(obj) != NHibernate.NHibernateUtil.GetClass(this)) return false;
 			WorkTypeClass castObj = (WorkTypeClass)obj;
 			// Identity is the dictionary key only, so unsaved entries (key 0) all compare equal.
 			return (castObj != null) && (this._workclassid == castObj.WorkClassID);

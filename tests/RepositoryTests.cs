@@ -29,6 +29,8 @@ namespace Lanrinix.InfoPower.Tests {
 
 			using( ITransaction tx = session.BeginTransaction() ) { contract.ClearCollection( typeof( ContractOutgoing ) ); tx.Commit(); }
 			session.Clear();
+			// A lazily loaded proxy of the same row equals the saved contract.
+			Assert.True( contract.Equals( session.Load<TCContract>( id ) ) );
 
 			TCContract loaded = session.Get<TCContract>( id );
 			Assert.Equal( 100m, loaded.Cost );
