@@ -259,7 +259,8 @@ public class AbstractApplication  {
 
 	/// <summary>
 	/// Requests are equal only when their classes match exactly, a proxy counting as the class it
-	/// loads, and their ApplicationID values are equal. All other fields, including the linked objects, are ignored.
+	/// loads, and their ApplicationID values are equal. All other fields, including the linked
+	/// objects, are ignored.
 	/// </summary>
 	public override bool Equals(object obj) {
 		if (this == obj)

@@ -139,7 +139,8 @@ public class AbstractContract  {
 
 	/// <summary>
 	/// Contracts are equal only when their classes match exactly, a proxy counting as the class it
-	/// loads, and their ContractID values match. Number, dates and cost are ignored, so two unsaved contracts both with ContractID 0
+	/// loads, and their ContractID values match. Number, dates and cost are ignored, so two unsaved
+	/// contracts both with ContractID 0
 	/// are equal.
 	/// </summary>
 	public override bool Equals(object obj) {

@@ -107,7 +107,8 @@ public class DictConstructionOrganizations : Lanrinix.InfoPower.Hibernate.Object
 
 	/// <summary>
 	/// Records are the same when their classes match exactly, a proxy counting as the class it
-	/// loads, and their OrganizationID values are equal. Name, licence data and the linked Organization play no part.
+	/// loads, and their OrganizationID values are equal. Name, licence data and the linked
+	/// Organization play no part.
 	/// </summary>
 	public override bool Equals(object obj) {
 		if (this == obj)
