@@ -27,7 +27,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 		protected bool? _iscoordinationact;
 		protected DateTime? _coordinationcompanydate;
 		protected DateTime? _coordinationapplicantdate;
-		protected int _contractid;
+		protected int _tccontractid;
 		protected IList<ContractOutgoing> _tccontractoutgoings = new List<ContractOutgoing>();
 
 		#endregion
@@ -40,7 +40,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 		/// The base receives the TCContract document type code; the tariff, payment list and tariff
 		/// decision are not set here.
 		/// </summary>
-		public TCContract( int? companypercent, TCApplication tcapplication, bool? additionalcontract, OptionalContractType contracttypeopt, decimal? costopt, DateTime? signingcompanydateopt, DateTime? signingapplicantdateopt, bool? isdiscordact, DateTime? discordcompanydate, DateTime? discordapplicantdate, bool? iscoordinationact, DateTime? coordinationcompanydate, DateTime? coordinationapplicantdate, int contractid )
+		public TCContract( int? companypercent, TCApplication tcapplication, bool? additionalcontract, OptionalContractType contracttypeopt, decimal? costopt, DateTime? signingcompanydateopt, DateTime? signingapplicantdateopt, bool? isdiscordact, DateTime? discordcompanydate, DateTime? discordapplicantdate, bool? iscoordinationact, DateTime? coordinationcompanydate, DateTime? coordinationapplicantdate, int tccontractid )
 			: base( ( int )Lanrinix.InfoPower.EquipDocumentType.TCContract ) {
 			this._companypercent = companypercent;
 			this.TCApplication = tcapplication;
@@ -55,13 +55,13 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 			this._iscoordinationact = iscoordinationact;
 			this._coordinationcompanydate = coordinationcompanydate;
 			this._coordinationapplicantdate = coordinationapplicantdate;
-			this._contractid = contractid;
+			this._tccontractid = tccontractid;
 		}
 
-		public TCContract( int contractid, TCApplication tcapplication )
+		public TCContract( int tccontractid, TCApplication tcapplication )
 			: base( ( int )Lanrinix.InfoPower.EquipDocumentType.TCContract ) {
 			this.TCApplication = tcapplication;
-			this._contractid = contractid;
+			this._tccontractid = tccontractid;
 		}
 
 		#endregion
@@ -151,8 +151,8 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 		
 		[System.ComponentModel.Browsable( false )]
 		virtual public int TCContractID {
-			get { return _contractid; }
-			set { _contractid = value; }
+			get { return _tccontractid; }
+			set { _tccontractid = value; }
 		}
 
 		#endregion
@@ -243,7 +243,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 			if( obj == null || NHibernate.NHibernateUtil.GetClass( obj ) != NHibernate.NHibernateUtil.GetClass( this ) )
 				return false;
 			TCContract castObj = ( TCContract )obj;
-			return ( castObj != null ) && ( this._contractid == castObj.TCContractID );
+			return ( castObj != null ) && ( this._tccontractid == castObj.TCContractID );
 		}
 
 		/// <summary>
@@ -251,7 +251,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 		/// </summary>
 		public override int GetHashCode() {
 			int hash = 57;
-			hash = 27 * hash * this._contractid.GetHashCode();
+			hash = 27 * hash * this._tccontractid.GetHashCode();
 			return hash;
 		}
 
