@@ -24,7 +24,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 		protected string _permitionactnumber;
 		protected DateTime? _permitionactdate;
 		protected DateTime? _supplydate;
-		protected Employee _specfulfilmentexecutorid;
+		protected Employee _specfulfilmentexecutor;
 		protected bool? _executediagramb;
 		protected bool? _projectouterpowerb;
 		protected bool? _licenseprojectb;
@@ -183,14 +183,11 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 			set { _specfulfilmentnotedate = value; }
 		}
 
-		/// <summary>
-		/// The backing field is named with an "id" suffix but holds the Employee object itself.
-		/// </summary>
 		[System.ComponentModel.DisplayName("Выдавший справку о выполнении ТУ")]
 		[System.ComponentModel.Browsable(false)]
 		virtual public Employee SpecFulfilmentExecutor {
-			get { return _specfulfilmentexecutorid; }
-			set { _specfulfilmentexecutorid = value; }
+			get { return _specfulfilmentexecutor; }
+			set { _specfulfilmentexecutor = value; }
 		}
 	
 		[System.ComponentModel.DisplayName("Дата готовности справки о выполнении ТУ")]
