@@ -78,7 +78,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects
 			{
 				// With no id yet, a new composite id is created holding only this reference; the
 				// organisation part stays null until set.
-				if (_id == null) _id = new InspectionEPUTestingsId(value, (TestingOrganization)null);
+				if (_id == null) _id = new InspectionEPUTestingsId(value, null);
 				else _id.InspectionEPU = value; 
 			}
 		}
@@ -94,7 +94,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects
 			{
 				// Same as the InspectionEPU setter: the first reference assigned creates the id,
 				// the other part stays null.
-				if (_id == null) _id = new InspectionEPUTestingsId((InspectionEPU)null, value);
+				if (_id == null) _id = new InspectionEPUTestingsId(null, value);
 				else _id.TestingOrganizations = value; 
 			}
 		}

@@ -229,7 +229,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 		[System.ComponentModel.DisplayName( "Размер оплаты по договору" )]
 		virtual public decimal CostSum {
 			get {
-				decimal ret = new decimal( 0 );
+				decimal ret = 0;
 				if( Cost != null ) { ret += ( decimal )Cost; }
 				if( CostOpt != null ) { ret += ( decimal )CostOpt; }
 				return ret;
