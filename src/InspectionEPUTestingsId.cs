@@ -8,8 +8,7 @@ namespace Lanrinix.InfoPower.Hibernate.Objects {
 [Serializable]
 public class InspectionEPUTestingsId  {
 	/// <summary>
-	/// The members are virtual so NHibernate can substitute lazy-loading proxies. Equality and
-	/// hashing use only OrganizationID, which none of the constructors set.
+	/// The members are virtual so NHibernate can substitute lazy-loading proxies.
 	/// </summary>
 	protected InspectionEPU _inspectionepu;
 	protected TestingOrganization _testingorganizations;
